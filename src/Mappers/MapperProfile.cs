@@ -1,9 +1,9 @@
 using AutoMapper;
-using EVLab.Web.Data;
+using DortaDor.Data;
 using DortaDor.Models;
-using EVLav.Web.BusinessLogic;
-using EVLav.Web.BusinessLogic.Calculations;
-using EVLav.Web.BusinessLogic.Calculations.Visuals;
+using MivoRix.Web.BusinessLogic;
+using MivoRix.Web.BusinessLogic.Calculations;
+using MivoRix.Web.BusinessLogic.Calculations.Visuals;
 using System;
 
 namespace DortaDor.Mappers
@@ -40,7 +40,7 @@ namespace DortaDor.Mappers
                     .ForMember(d => d.ClientId, s => s.MapFrom(src => src.AssetId));
 
             // The two sides share member names, so no member needs an explicit rule.
-            CreateMap<EVLav.Web.BusinessLogic.Calculations.ProjectedRequirements, ReportPreviewProjectedRequirementViewModel>();
+            CreateMap<MivoRix.Web.BusinessLogic.Calculations.ProjectedRequirements, ReportPreviewProjectedRequirementViewModel>();
 
             // This map turns a stored report into the preview screen. Scores with a speedometer
             // are given readSpeedometerIconPath. Those marked as having none use the one-argument
@@ -49,7 +49,7 @@ namespace DortaDor.Mappers
             // value. FutureEVChargingBayRequirements always gets an empty ReportVisualViewModel,
             // whatever the source holds.
             CreateMap<ReportDTO, ReportPreviewViewModel>()
-            .ForMember(d => d.EVlabSiteStrenghtIndicator, s => s.MapFrom(src => new ReportScoreIntegerExtendedViewModel(src.EVlabSiteStrenghtIndicator, readSpeedometerIconPath)))
+            .ForMember(d => d.IxteLixSiteStrenghtIndicator, s => s.MapFrom(src => new ReportScoreIntegerExtendedViewModel(src.IxteLixSiteStrenghtIndicator, readSpeedometerIconPath)))
             .ForMember(d => d.LocalEVPenetration, s => s.MapFrom(src => new ReportScoreIntegerExtendedViewModel(src.LocalEVPenetration, readSpeedometerIconPath)))
             .ForMember(d => d.LocalEVChargingInfrastructure, s => s.MapFrom(src => new ReportScoreIntegerExtendedViewModel(src.LocalEVChargingInfrastructure, readSpeedometerIconPath)))
             .ForMember(d => d.ExpectedEVAdoptionRate, s => s.MapFrom(src => new ReportScoreIntegerExtendedViewModel(src.ExpectedEVAdoptionRate, readSpeedometerIconPath)))
@@ -87,12 +87,16 @@ namespace DortaDor.Mappers
 
             // This is the reverse of the projected requirements map further up, used when an
             // edited report is saved.
-            CreateMap<ReportPreviewProjectedRequirementViewModel, EVLav.Web.BusinessLogic.Calculations.ProjectedRequirements>();
+            CreateMap<ReportPreviewProjectedRequirementViewModel, MivoRix.Web.BusinessLogic.Calculations.ProjectedRequirements>();
             // Plain score view models map back to ReportScoreDTO by matching member names.
             CreateMap<ReportScoreIntegerViewModel, ReportScoreDTO>();
             // The extended score view model collapses into the same ReportScoreDTO as the plain
             // one. Members that exist only on the view model are not carried back.
             CreateMap<ReportScoreIntegerExtendedViewModel, ReportScoreDTO>();
+
+            // A chart rebuilt for saving carries no figures, so it fills a chart of any figure type
+            // by member names.
+            CreateMap(typeof(ReportVisualDTO), typeof(ReportVisualDTO<>)).ForMember("Data", s => s.Ignore());
 
             // This reverse map saves an edited report. Score members are filled by name through
             // the maps above it. Each visual is rebuilt from the report's ProjectRef plus a key

@@ -44,6 +44,10 @@ namespace DortaDor.Models
         {
         }
 
+        public ReportScoreIntegerExtendedViewModel(ReportScoreDTO dto):this(dto, null)
+        {
+        }
+
         public ReportScoreIntegerExtendedViewModel(ReportScoreDTO dto, Func<ReportScoreDTO, string> readIcon):base(dto, readIcon) { 
             Name = dto.Name;
             Category = dto.Category;

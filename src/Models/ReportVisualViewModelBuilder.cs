@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using EVLav.Web.BusinessLogic;
-using EVLav.Web.BusinessLogic.Calculations;
-using EVLav.Web.BusinessLogic.Calculations.Visuals;
+using MivoRix.Web.BusinessLogic;
+using MivoRix.Web.BusinessLogic.Calculations;
+using MivoRix.Web.BusinessLogic.Calculations.Visuals;
 using Newtonsoft.Json;
 
 namespace DortaDor.Models
@@ -42,7 +42,7 @@ namespace DortaDor.Models
         }
 
         public static ReportVisualViewModel BuildEVMarketIndexGrowth(
-            ReportVisualDTO<List<EVLav.Web.BusinessLogic.Calculations.MarketGrowthIndex>> dto
+            ReportVisualDTO<List<MivoRix.Web.BusinessLogic.Calculations.MarketGrowthIndex>> dto
             )
         {
             // The supplied JSON is the fallback and is returned unchanged when Data is null;
@@ -69,7 +69,7 @@ namespace DortaDor.Models
         }
 
         public static ReportVisualViewModel BuildMostPopularEVs(
-            ReportVisualDTO<List<EVLav.Web.BusinessLogic.Calculations.PopularEVs>> dto
+            ReportVisualDTO<List<MivoRix.Web.BusinessLogic.Calculations.PopularEVs>> dto
             )
         {
             var viewModel = new ReportVisualViewModel { DataAsJson = dto.DataAsJson };

@@ -1,0 +1,7 @@
+namespace DortaDor.Data
+{
+    public class PostalCode
+    {
+        public string Code { get; set; }
+    }
+}

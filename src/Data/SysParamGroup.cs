@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace DortaDor.Data
+{
+    public class SysParamGroup
+    {
+        public string GroupName { get; set; }
+        public virtual ICollection<SysParam> SysParams { get; set; }
+    }
+}
