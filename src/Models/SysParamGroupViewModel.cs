@@ -30,9 +30,7 @@ namespace DortaDor.Models
 
                 if (parameter.IsComplex)
                 {
-                    // Convert.ToInt32 rounds rather than truncates: 37 / 10 is 3.7, which becomes
-                    // 4, while 34 gives 3.
-                    ComplexValue1 = Convert.ToInt32(parameter.ParamValue / 10);
+                    ComplexValue1 = Convert.ToInt32(decimal.Truncate(parameter.ParamValue / 10));
                     ComplexValue2 = Convert.ToInt32(parameter.ParamValue % 10);
                 }
 
