@@ -89,6 +89,7 @@ namespace DortaDor.Tests
 
             var reopened = Mapper.Map<ReportPreviewViewModel>(saved);
             Assert.Equal(preview.EVsByEnergySourceInLocalMarket.DataAsJson, reopened.EVsByEnergySourceInLocalMarket.DataAsJson);
+            Assert.Equal("/Content/images/circle/0.png", reopened.NetworkSpeedSlow.IconPath);
         }
 
         [Fact]
@@ -129,12 +130,6 @@ namespace DortaDor.Tests
 
             var empty = new ReportVisualDTO<List<MarketIndex>> { DataAsJson = "[[\"saved\"]]", Data = new List<MarketIndex>() };
             Assert.Equal("[[\"Energy Source\",\"Percentage\"]]", ReportVisualViewModelBuilder.BuildEVsByEnergySourceInLocalMarket(empty).DataAsJson);
-        }
-
-        [Fact]
-        public void CircleIcon_IsEmptyForZeroTotal()
-        {
-            Assert.Equal("/Content/images/circle/0.png", new ReportScoreDTO { Value = 5 }.CircleIconPath(0));
         }
 
         [Fact]
